@@ -2,7 +2,6 @@
 // a table that sums each DataArea field over the rows of its data source for every combination of
 // the RowArea and ColumnArea fields' values, with links that move a field to another area.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
