@@ -49,7 +49,7 @@ namespace DevExpress.Web.ASPxPivotGrid
             return fields.Where(f => f.Area == area).OrderBy(f => f.AreaIndex).ToArray();
         }
 
-        // The event argument is "fieldID:Area": the field goes last in that area, and both areas are renumbered.
+        // The event argument is "fieldID:Area": the field goes last in that area, and every area is renumbered from 0.
         public void RaisePostBackEvent(string eventArgument)
         {
             string[] parts = eventArgument.Split(':');
