@@ -204,7 +204,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
             SqlDataSource2.SelectParameters.Add("BEGDT", deBEGDT.Text);
             SqlDataSource2.SelectParameters.Add("ENDDT", deENDDT.Text);
             noStore = storeCombo.Text;
-            string[] storeParts = noStore.Split(new char[] { ';' });
+            string[] storeParts = noStore.Split(';');
             noStore = storeParts[0].Trim();
             SqlDataSource2.SelectParameters.Add("STORE_NO", noStore);
             SqlDataSource2.Select(DataSourceSelectArguments.Empty);
@@ -244,7 +244,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
         SqlDataSource2.SelectParameters.Add("BEGDT", deBEGDT.Text);
         SqlDataSource2.SelectParameters.Add("ENDDT", deENDDT.Text);
         string storeNo = cbNO_STORE.Text;
-        string[] storeParts = storeNo.Split(new char[] { ';' });
+        string[] storeParts = storeNo.Split(';');
         storeNo = storeParts[0].Trim();
         SqlDataSource2.SelectParameters.Add("STORE_NO", storeNo);
         SqlDataSource2.Select(DataSourceSelectArguments.Empty);
@@ -307,7 +307,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
         string storeNo = cbNO_STORE.Text;
         string storeName = string.Empty;
         string yearMonth = string.Empty;
-        string[] storeParts = storeNo.Split(new char[] { ';' });
+        string[] storeParts = storeNo.Split(';');
         storeNo = storeParts[0].Trim();
         storeName = storeParts[1].Trim();
         yearMonth = deBEGDT.Text;
