@@ -31,7 +31,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
                 Control child = startingControl.Controls[i];
                 if (child is T)
                 {
-                    found = startingControl.Controls[i] as T;
+                    found = child as T;
                     if (string.Compare(id, found.ID, true) == 0)
                     {
                         break;
@@ -91,7 +91,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
         try
         {
             JObject areaObject = JObject.Parse(areaJson);
-            string[] areaNames = areaObject.Properties().Select(item => item.Name.ToString()).ToArray();
+            string[] areaNames = areaObject.Properties().Select(item => item.Name).ToArray();
             string[] areaValues = areaObject.Properties().Select(item => item.Value.ToString()).ToArray();
             if (areaValues != null)
             {
@@ -126,7 +126,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
             }
 
             JObject areaIndexObject = JObject.Parse(areaIndexJson);
-            string[] indexNames = areaIndexObject.Properties().Select(item => item.Name.ToString()).ToArray();
+            string[] indexNames = areaIndexObject.Properties().Select(item => item.Name).ToArray();
             string[] indexValues = areaIndexObject.Properties().Select(item => item.Value.ToString()).ToArray();
             if (indexValues != null)
             {
@@ -270,7 +270,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
         dblib.cSYS_PROCDAT procData = mainFunc.GetProcText(mainFunc.ISDBNULLT(Request.QueryString["Sel"]));
         if (procData.PROC_TEXT.Length > 0)
         {
-            fileName = string.Format("{0}", procData.PROC_TEXT);
+            fileName = procData.PROC_TEXT;
         }
         ASPxPivotGridExporter1.ExportXlsToResponse(fileName, saveAs);
     }
@@ -428,8 +428,8 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
 
         ISheet coverSheet = workbook.GetSheetAt(0);
         coverSheet.GetRow(10).GetCell(10).SetCellValue(endDate);
-        coverSheet.GetRow(13).GetCell(10).SetCellValue(string.Format("{0}", storeName));
-        coverSheet.GetRow(16).GetCell(10).SetCellValue(string.Format("{0}", storeNo));
+        coverSheet.GetRow(13).GetCell(10).SetCellValue(storeName);
+        coverSheet.GetRow(16).GetCell(10).SetCellValue(storeNo);
 
         string fileName = string.Format("{0}_{1}_{2}_門市銷售財務報表(OLAP).xlsx", storeNo, storeName, yearMonth);
         Response.AddHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fileName, System.Text.Encoding.UTF8));
