@@ -223,7 +223,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
         mainlib.mainfunc mainFunc = new mainlib.mainfunc();
         DateTime beginDate = Convert.ToDateTime(deBEGDT.Text);
         DateTime endDate = Convert.ToDateTime(deENDDT.Text);
-        int days = new TimeSpan(endDate.Ticks - beginDate.Ticks).Days;
+        int days = (endDate - beginDate).Days;
         if (days < 0)
         {
             deENDDT.Date = deBEGDT.Date;
@@ -279,7 +279,7 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
     {
         DateTime beginDate = Convert.ToDateTime(deBEGDT.Text);
         DateTime endDate = Convert.ToDateTime(deENDDT.Text);
-        int days = new TimeSpan(endDate.Ticks - beginDate.Ticks).Days;
+        int days = (endDate - beginDate).Days;
         if (days < 0)
         {
             deENDDT.Date = deBEGDT.Date;
@@ -305,14 +305,10 @@ public partial class OLAP_RPT3 : System.Web.UI.Page, System.Web.SessionState.IRe
         SqlDataSource3.SelectParameters.Add("BEGDT", beginDate.ToString("yyyy-MM-dd"));
         SqlDataSource3.SelectParameters.Add("ENDDT", endDate.ToString("yyyy-MM-dd"));
         string storeNo = cbNO_STORE.Text;
-        string storeName = string.Empty;
-        string yearMonth = string.Empty;
         string[] storeParts = storeNo.Split(';');
         storeNo = storeParts[0].Trim();
-        storeName = storeParts[1].Trim();
-        yearMonth = deBEGDT.Text;
-        yearMonth = yearMonth.Substring(0, 7);
-        yearMonth = yearMonth.Replace("-", "");
+        string storeName = storeParts[1].Trim();
+        string yearMonth = deBEGDT.Text.Substring(0, 7).Replace("-", "");
         SqlDataSource3.SelectParameters.Add("STORE_NO", storeNo);
         DataView view = (DataView)SqlDataSource3.Select(DataSourceSelectArguments.Empty);
         DataTable table = view.ToTable();
